@@ -16,8 +16,8 @@ namespace KNmIfcafServer
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.PerSession, IncludeExceptionDetailInFaults = true)]
     public class KNmIfcafWCF : IKNmIfcafWCF
     {
-        bool loggedIn;
-        readonly List<string> providers = new List<string>();
+        bool g_logueado;
+        readonly List<string> g_proveedores = new List<string>();
 
         public static ServiceHost Open(string host, int port)
         {
@@ -34,17 +34,17 @@ namespace KNmIfcafServer
             Thread.Sleep(Timeout.Infinite);
         }
 
-        void Check(string provider = null)
+        void VerificaSesion(string proveedor = null)
         {
-            if (!loggedIn)
+            if (!g_logueado)
                 throw new FaultException("Sesion no iniciada: ingrese con ProgramLogin");
-            if (provider != null && !providers.Contains(provider))
-                providers.Add(provider);
+            if (proveedor != null && !g_proveedores.Contains(proveedor))
+                g_proveedores.Add(proveedor);
         }
 
-        int Echo(object[] pDataIn, out object[] pDataOut, out string pStError)
+        int Devuelve(object[] pDataIn, out object[] pDataOut, out string pStError)
         {
-            Check();
+            VerificaSesion();
             pDataOut = pDataIn;
             pStError = "";
             return pDataIn.Length;
@@ -58,95 +58,95 @@ namespace KNmIfcafServer
                 pStError = "Usuario vacio: ingreso rechazado";
                 return 1;
             }
-            loggedIn = true;
+            g_logueado = true;
             pStError = "";
             return 0;
         }
 
         public object AS_ApplyUpdates(string ProviderName, object Delta, int MaxErrors, out int ErrorCount, ref object OwnerData)
         {
-            Check(ProviderName);
+            VerificaSesion(ProviderName);
             ErrorCount = MaxErrors;
             return Delta;
         }
 
         public object AS_GetRecords(string ProviderName, int Count, out int RecsOut, int Options, string CommandText, ref object[] Params, ref object OwnerData)
         {
-            Check(ProviderName);
+            VerificaSesion(ProviderName);
             RecsOut = Count;
             return ProviderName + "|" + CommandText + "|" + string.Join(",", Params);
         }
 
         public object AS_DataRequest(string ProviderName, object[] Data)
         {
-            Check(ProviderName);
+            VerificaSesion(ProviderName);
             return ProviderName + "|" + string.Join(",", Data);
         }
 
         public object AS_GetProviderNames()
         {
-            Check();
-            return string.Join(",", providers);
+            VerificaSesion();
+            return string.Join(",", g_proveedores);
         }
 
         public object AS_GetParams(string ProviderName, ref object OwnerData)
         {
-            Check(ProviderName);
+            VerificaSesion(ProviderName);
             return ProviderName + "|" + OwnerData;
         }
 
         public object AS_RowRequest(string ProviderName, object Row, int RequestType, ref object OwnerData)
         {
-            Check(ProviderName);
+            VerificaSesion(ProviderName);
             return ProviderName + "|" + Row + "|" + RequestType;
         }
 
         public void AS_Execute(string ProviderName, string CommandText, ref object Params, ref object OwnerData)
         {
-            Check(ProviderName);
+            VerificaSesion(ProviderName);
             Params = ProviderName + "|" + CommandText + "|" + Params;
         }
 
         public int Generic(object[] pDataIN, out object[] pDataOUT)
         {
             string error;
-            return Echo(pDataIN, out pDataOUT, out error);
+            return Devuelve(pDataIN, out pDataOUT, out error);
         }
 
         public DateTime BuscarFechaServidor()
         {
-            Check();
+            VerificaSesion();
             return DateTime.Now;
         }
 
         public void ActualizarSalidas(string pStCodProg)
         {
-            Check();
+            VerificaSesion();
             Console.WriteLine("ActualizarSalidas " + pStCodProg);
         }
 
         public void BuscarPathProgramaArreglo(object[] pArrPrograma, string pStParams, string pStTipUsua, string pStCodUsua, out object[] pDataOUT)
         {
-            Check();
+            VerificaSesion();
             pDataOUT = pArrPrograma.Select(programa => (object)(pStTipUsua + "/" + pStCodUsua + "/" + programa + "?" + pStParams)).ToArray();
         }
 
         public int GenerarRMT(object[] pDataIN)
         {
-            Check();
+            VerificaSesion();
             return pDataIN.Length;
         }
 
         public void AsignaEmpresa(object[] pDataIN)
         {
-            Check();
+            VerificaSesion();
             Console.WriteLine("AsignaEmpresa " + string.Join(",", pDataIN));
         }
 
-        public int EjecutarSQL(object[] pDataIN, out object[] pDataOUT, out string pStError) { return Echo(pDataIN, out pDataOUT, out pStError); }
-        public int procesar(object[] pDataIn, out object[] pDataOut, out string pStError) { return Echo(pDataIn, out pDataOut, out pStError); }
-        public int progreso(object[] pDataIn, out object[] pDataOut, out string pStError) { return Echo(pDataIn, out pDataOut, out pStError); }
-        public int procdeudor(object[] pDataIn, out object[] pDataOut, out string pStError) { return Echo(pDataIn, out pDataOut, out pStError); }
-        public int proccodempl(object[] pDataIn, out object[] pDataOut, out string pStError) { return Echo(pDataIn, out pDataOut, out pStError); }
+        public int EjecutarSQL(object[] pDataIN, out object[] pDataOUT, out string pStError) { return Devuelve(pDataIN, out pDataOUT, out pStError); }
+        public int procesar(object[] pDataIn, out object[] pDataOut, out string pStError) { return Devuelve(pDataIn, out pDataOut, out pStError); }
+        public int progreso(object[] pDataIn, out object[] pDataOut, out string pStError) { return Devuelve(pDataIn, out pDataOut, out pStError); }
+        public int procdeudor(object[] pDataIn, out object[] pDataOut, out string pStError) { return Devuelve(pDataIn, out pDataOut, out pStError); }
+        public int proccodempl(object[] pDataIn, out object[] pDataOut, out string pStError) { return Devuelve(pDataIn, out pDataOut, out pStError); }
     }
 }

@@ -1,10 +1,7 @@
 // Stand-in for the type library interop of Delphi's midas.dll (Midas.IAppServer), which no
 // registry serves: just the seven AS_ members, in the signatures that KNmIfcafBD.KNmIfcaf implements.
-using System.Runtime.InteropServices;
-
 namespace Midas
 {
-    [ComVisible(true)]
     public interface IAppServer
     {
         object AS_ApplyUpdates(string ProviderName, object Delta, int MaxErrors, out int ErrorCount, ref object OwnerData);
