@@ -4,6 +4,7 @@ namespace KactusDiscovery
 {
     // Opens a WCF net.tcp channel to the Kactus application server's service T
     // at net.tcp://{host}:{port}/{T's name without its leading I}.
+    // SecurityMode.None matches the application server's binding; changing it on one side only breaks the session.
     public class ServiceWrapper<T>
     {
         public T Channel { get; private set; }
