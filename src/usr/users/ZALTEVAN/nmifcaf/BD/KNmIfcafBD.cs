@@ -16,7 +16,7 @@ namespace KNmIfcafBD
     public class KNmIfcaf : IAppServerProxy, Midas.IAppServer, IDisposable
 
     {
-        IKNmIfcafWCF com; object g_data_in, g_data_out; string g_Txterror; string g_valueA; string g_valueB;
+        IKNmIfcafWCF com; object g_data_in, g_data_out; string g_Txterror; string g_host; string g_port;
         public object AS_ApplyUpdates(string ProviderName, object Delta, int MaxErrors, out int ErrorCount, ref object OwnerData)
         {
             object retorno;
@@ -321,15 +321,15 @@ namespace KNmIfcafBD
 
         private void InicializaServer()
         {
-            this.Set_Appserver(g_valueA, g_valueB);
+            this.Set_Appserver(g_host, g_port);
             if (this.ProgramLogin(g_data_in, out g_data_out, out g_Txterror) == 1)
                 throw new System.Runtime.InteropServices.COMException(g_Txterror);
         }
-        public void Set_Appserver(string valueA, string valueB)
+        public void Set_Appserver(string host, string port)
         {
-            g_valueA = valueA;
-            g_valueB = valueB;
-            this.com = new ServiceWrapper<IKNmIfcafWCF>(valueA, valueB).Channel;
+            g_host = host;
+            g_port = port;
+            this.com = new ServiceWrapper<IKNmIfcafWCF>(host, port).Channel;
         }
 
         private void OnChannelFaulted(object sender, EventArgs e)
@@ -647,7 +647,7 @@ namespace KNmIfcafBD
     [GuidAttribute("723F9578-DB97-4786-985B-E397CDF83C8A")]
     [ComVisible(true)]
     public interface IAppServerProxy
-    {        void Set_Appserver(string valueA, string valueB);
+    {        void Set_Appserver(string host, string port);
         int ProgramLogin(object p_data_in, out object p_data_out, out string p_txtError);
         int Generic(object pDataIN, out object pDataOUT);        
         DateTime   BuscarFechaServidor();
