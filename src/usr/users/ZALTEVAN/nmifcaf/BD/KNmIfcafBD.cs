@@ -280,7 +280,7 @@ namespace KNmIfcafBD
         }
         public int Generic(object pDataIN, out object pDataOUT)
         {
-            object[] dataIn; ;
+            object[] dataIn;
             if (pDataIN is DBNull)
             {
                 dataIn = new object[1];
@@ -389,9 +389,8 @@ namespace KNmIfcafBD
         {
             try
             {                
-                object[] pArrProgramax = (object[])pArrPrograma;
                 object[] pArrDataOUT;
-                com.BuscarPathProgramaArreglo(pArrProgramax, pStParams, pStTipUsua, pStCodUsua, out pArrDataOUT);
+                com.BuscarPathProgramaArreglo((object[])pArrPrograma, pStParams, pStTipUsua, pStCodUsua, out pArrDataOUT);
 
                 pDataOUT = pArrDataOUT;
             }
@@ -417,9 +416,7 @@ namespace KNmIfcafBD
         {
             try
             {               
-                object[] pDataINx = (object[])pDataIN;
-                int vrGenerarRMT = com.GenerarRMT(pDataINx);
-                return vrGenerarRMT;
+                return com.GenerarRMT((object[])pDataIN);
             }
             catch (FaultException ex)
             {
@@ -442,8 +439,7 @@ namespace KNmIfcafBD
         {
             try
             {             
-                object[] pDataINx = (object[])pDataIN;
-                com.AsignaEmpresa(pDataINx);                
+                com.AsignaEmpresa((object[])pDataIN);                
             }
             catch (FaultException ex)
             {
