@@ -522,9 +522,9 @@ namespace KNmIfcafBD
         {
             try
             {
-                object[] arrarDataIn = (object[])pDataIn;
+                object[] arrPDataIn = (object[])pDataIn;
                 object[] arrPDataOUT;
-                int retorno = com.procesar(arrarDataIn, out arrPDataOUT, out pStError);
+                int retorno = com.procesar(arrPDataIn, out arrPDataOUT, out pStError);
                 pDataOut = arrPDataOUT;
 
 
@@ -554,9 +554,9 @@ namespace KNmIfcafBD
         {
             try
             {
-                object[] arrarDataIn = (object[])pDataIn;
+                object[] arrPDataIn = (object[])pDataIn;
                 object[] arrPDataOUT;
-                int retorno = com.progreso(arrarDataIn, out arrPDataOUT, out pStError);
+                int retorno = com.progreso(arrPDataIn, out arrPDataOUT, out pStError);
                 pDataOut = arrPDataOUT;
                 return retorno;
             }
@@ -584,9 +584,9 @@ namespace KNmIfcafBD
         {
             try
             {
-                object[] arrarDataIn = (object[])pDataIn;
+                object[] arrPDataIn = (object[])pDataIn;
                 object[] arrPDataOUT;
-                int retorno = com.procdeudor(arrarDataIn, out arrPDataOUT, out pStError);
+                int retorno = com.procdeudor(arrPDataIn, out arrPDataOUT, out pStError);
                 pDataOut = arrPDataOUT;
                 return retorno;
             }
@@ -614,9 +614,9 @@ namespace KNmIfcafBD
         {
             try
             {
-                object[] arrarDataIn = (object[])pDataIn;
+                object[] arrPDataIn = (object[])pDataIn;
                 object[] arrPDataOUT;
-                int retorno = com.proccodempl(arrarDataIn, out arrPDataOUT, out pStError);
+                int retorno = com.proccodempl(arrPDataIn, out arrPDataOUT, out pStError);
                 pDataOut = arrPDataOUT;
                 return retorno;
             }
